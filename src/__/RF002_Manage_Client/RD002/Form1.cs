@@ -130,7 +130,9 @@ namespace RD002
         {
             int hCom;
             string comm;
-            comm = m_PortID.SelectedItem.ToString().Substring(3, 1);
+            comm = m_PortID.SelectedItem.ToString();
+            //Linux 的 /dev/ttyS0 即 Windows 的 COM1
+            comm = comm.StartsWith("/dev/ttyS") ? (Convert.ToInt32(comm.Substring(9)) + 1).ToString() : comm.Substring(3, 1);
             if (Convert.ToInt32(comm) > 0)
             {
                 hCom = OpenReader(Convert.ToInt32(comm));
