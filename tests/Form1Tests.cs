@@ -98,6 +98,8 @@ namespace RD002.Tests
             Click("m_CloseReaderBtn");
             Assert.IsTrue(Get<Button>("m_OpenReaderBtn").Enabled);
             Assert.IsTrue(Get<ComboBox>("m_PortID").Enabled);
+            Open("COM10");
+            Assert.AreEqual("10", Text("m_txtHcomm"));
         }
 
         [Test]
@@ -105,6 +107,18 @@ namespace RD002.Tests
         {
             Open("/dev/ttyS0");
             Assert.AreEqual("1", Text("m_txtHcomm"));
+        }
+
+        [Test]
+        public void OpenReader_NoPortOrUnknownName_ShowsError()
+        {
+            foreach (string[] ports in new string[][] { new string[0], new string[] { "/dev/ttyUSB0" } })
+            {
+                Get<ComboBox>("m_PortID").DataSource = ports;
+                Click("m_OpenReaderBtn");
+                Assert.AreEqual("打开错误，请重新选择。", Text("m_txtStatus"));
+                Assert.IsTrue(Get<Button>("m_OpenReaderBtn").Enabled);
+            }
         }
 
         [Test]
@@ -136,6 +150,9 @@ namespace RD002.Tests
             Click("m_ClearCardBtn");
             Assert.AreEqual("注销卡成功...", Text("m_txtStatus"));
             Assert.AreEqual("1A2B3C4D", Text("m_txtRFID"));
+            Get<TextBox>("m_txtRFID").Text = "";
+            Click("m_SetCardBtn");
+            Assert.AreEqual("发牌出错，出错代码：3", Text("m_txtStatus"));
         }
 
         [Test]
@@ -150,6 +167,11 @@ namespace RD002.Tests
             Click("m_GetHandId");
             Assert.AreEqual("12AB", Text("m_txtHandId"));
             Assert.AreEqual("女宾", Get<ComboBox>("m_DoorId").Text);
+            Get<TextBox>("m_txtHandId").Text = "C";
+            Click("m_SetHandIdBtn");
+            Click("m_GetHandId");
+            Assert.AreEqual("000C", Text("m_txtHandId"));
+            Assert.AreEqual(ComboBoxStyle.DropDownList, Get<ComboBox>("m_DoorId").DropDownStyle);
         }
 
         [Test]

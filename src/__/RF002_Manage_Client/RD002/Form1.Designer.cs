@@ -184,6 +184,7 @@ namespace RD002
             // 
             // m_DoorId
             // 
+            this.m_DoorId.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.m_DoorId.FormattingEnabled = true;
             this.m_DoorId.Location = new System.Drawing.Point(224, 132);
             this.m_DoorId.Name = "m_DoorId";

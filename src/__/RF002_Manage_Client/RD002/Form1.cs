@@ -128,14 +128,14 @@ namespace RD002
         }
         private void m_OpenReaderBtn_Click(object sender, EventArgs e)
         {
-            int hCom;
+            int hCom, ipt;
             string comm;
-            comm = m_PortID.SelectedItem.ToString();
+            comm = Convert.ToString(m_PortID.SelectedItem);
             //Linux 的 /dev/ttyS0 即 Windows 的 COM1
-            comm = comm.StartsWith("/dev/ttyS") ? (Convert.ToInt32(comm.Substring(9)) + 1).ToString() : comm.Substring(3, 1);
-            if (Convert.ToInt32(comm) > 0)
+            comm = comm.StartsWith("/dev/ttyS") ? (Convert.ToInt32(comm.Substring(9)) + 1).ToString() : comm.Substring(Math.Min(3, comm.Length));
+            if (int.TryParse(comm, out ipt) && ipt > 0)
             {
-                hCom = OpenReader(Convert.ToInt32(comm));
+                hCom = OpenReader(ipt);
                 this.m_OpenReaderBtn.Enabled = false;
                 this.m_CloseReaderBtn.Enabled = true;
                 this.m_PortID.Enabled = false;
@@ -185,7 +185,7 @@ namespace RD002
             sCard rf = new sCard();
             int ih;
             string str1;
-            str1 = this.m_txtRFID.Text;
+            str1 = this.m_txtRFID.Text.PadLeft(8, '0');
             ih = Convert.ToInt32(ChartoAscii(Convert.ToChar(str1.Substring(0, 1)))) * 16;
             ih = ih + Convert.ToInt32(ChartoAscii(Convert.ToChar(str1.Substring(1, 1))));
             rf.id1 = Convert.ToByte(ih);
@@ -288,7 +288,7 @@ namespace RD002
             string hex;
             sHandle rf = new sHandle();
             int ih;
-            hex = this.m_txtHandId.Text;
+            hex = this.m_txtHandId.Text.PadLeft(4, '0');
             ih = Convert.ToInt32(ChartoAscii(Convert.ToChar(hex.Substring(0, 1)))) * 16;
             ih = ih + Convert.ToInt32(ChartoAscii(Convert.ToChar(hex.Substring(1, 1))));
             rf.id1 = Convert.ToByte(ih);
