@@ -1,4 +1,4 @@
-APP = src/__/RF002_Manage_Client/RD002
+APP = src/RF002_Manage_Client/RD002
 XBUILD = xbuild /nologo /verbosity:quiet
 # Mono finds the reader's stand-in for [DllImport("RF002Reader.dll")] here
 export LD_LIBRARY_PATH := $(CURDIR)/stubs
