@@ -77,12 +77,12 @@ namespace RD002
         public extern static int SetHandType(ref sManager RTC);
         public static int  ChartoAscii(char i)
         {
-            if (Convert.ToInt32(i) >= 0x30 && Convert.ToInt32(i) <= 0x39)
-                return Convert.ToInt32(i) - 0x30;
-            else if (Convert.ToInt32(i) >= 0x61 && Convert.ToInt32(i) <= 0x66)
-                return Convert.ToInt32(i) - 0x61 + 0x0a;
-            else if (Convert.ToInt32(i) >= 0x41 && Convert.ToInt32(i) <= 0x46)
-                return Convert.ToInt32(i) - 0x41 + 0x0a;
+            if (i >= 0x30 && i <= 0x39)
+                return i - 0x30;
+            else if (i >= 0x61 && i <= 0x66)
+                return i - 0x61 + 0x0a;
+            else if (i >= 0x41 && i <= 0x46)
+                return i - 0x41 + 0x0a;
             else
                 return 0;
         }
@@ -93,8 +93,7 @@ namespace RD002
         }
         public static string[] GetPortList()
         {
-            string[] s = SerialPort.GetPortNames();
-            return s;
+            return SerialPort.GetPortNames();
         }
         public static ArrayList DoorId()
         {
@@ -186,17 +185,17 @@ namespace RD002
             int ih;
             string str1;
             str1 = this.m_txtRFID.Text.PadLeft(8, '0');
-            ih = Convert.ToInt32(ChartoAscii(Convert.ToChar(str1.Substring(0, 1)))) * 16;
-            ih = ih + Convert.ToInt32(ChartoAscii(Convert.ToChar(str1.Substring(1, 1))));
+            ih = ChartoAscii(str1[0]) * 16;
+            ih = ih + ChartoAscii(str1[1]);
             rf.id1 = Convert.ToByte(ih);
-            ih = Convert.ToInt32(ChartoAscii(Convert.ToChar(str1.Substring(2, 1)))) * 16;
-            ih = ih + Convert.ToInt32(ChartoAscii(Convert.ToChar(str1.Substring(3, 1))));
+            ih = ChartoAscii(str1[2]) * 16;
+            ih = ih + ChartoAscii(str1[3]);
             rf.id2 =  Convert.ToByte(ih);
-            ih = Convert.ToInt32(ChartoAscii(Convert.ToChar(str1.Substring(4, 1)))) * 16;
-            ih = ih + Convert.ToInt32(ChartoAscii(Convert.ToChar(str1.Substring(5, 1))));
+            ih = ChartoAscii(str1[4]) * 16;
+            ih = ih + ChartoAscii(str1[5]);
             rf.id3 = Convert.ToByte(ih);
-            ih = Convert.ToInt32(ChartoAscii(Convert.ToChar(str1.Substring(6, 1)))) * 16;
-            ih = ih + Convert.ToInt32(ChartoAscii(Convert.ToChar(str1.Substring(7, 1))));
+            ih = ChartoAscii(str1[6]) * 16;
+            ih = ih + ChartoAscii(str1[7]);
             rf.id4 = Convert.ToByte(ih);
             status = SetCard(ref rf);
             if (status == 0)
@@ -255,20 +254,20 @@ namespace RD002
             if (status == 0)
             {
                 
-                if(Convert.ToByte(rf.id1 ^ rf.id2 ^ rf.id3)==rf.id4)
+                if((rf.id1 ^ rf.id2 ^ rf.id3)==rf.id4)
                 {
                     this.m_txtStatus.Text = "读取手牌成功";
                     this.m_txtHandId.Text = asciicode[rf.id1 / 16].ToString();
                     this.m_txtHandId.Text += asciicode[rf.id1 % 16].ToString();
                     this.m_txtHandId.Text += asciicode[rf.id2 / 16].ToString();
                     this.m_txtHandId.Text += asciicode[rf.id2 % 16].ToString();
-                    if(Convert.ToInt32(rf.id3)>5)
+                    if(rf.id3>5)
                     {
                         this.m_DoorId.SelectedIndex = 5;
                     }
                     else
                     {
-                         this.m_DoorId.SelectedIndex = Convert.ToInt32(rf.id3);
+                         this.m_DoorId.SelectedIndex = rf.id3;
                     }
                 }
                 else
@@ -289,11 +288,11 @@ namespace RD002
             sHandle rf = new sHandle();
             int ih;
             hex = this.m_txtHandId.Text.PadLeft(4, '0');
-            ih = Convert.ToInt32(ChartoAscii(Convert.ToChar(hex.Substring(0, 1)))) * 16;
-            ih = ih + Convert.ToInt32(ChartoAscii(Convert.ToChar(hex.Substring(1, 1))));
+            ih = ChartoAscii(hex[0]) * 16;
+            ih = ih + ChartoAscii(hex[1]);
             rf.id1 = Convert.ToByte(ih);
-            ih = Convert.ToInt32(ChartoAscii(Convert.ToChar(hex.Substring(2, 1)))) * 16;
-            ih = ih + Convert.ToInt32(ChartoAscii(Convert.ToChar(hex.Substring(3, 1))));
+            ih = ChartoAscii(hex[2]) * 16;
+            ih = ih + ChartoAscii(hex[3]);
             rf.id2 = Convert.ToByte(ih);
             rf.id3 = Convert.ToByte(this.m_DoorId.SelectedIndex);
             rf.id4 = Convert.ToByte(rf.id1 ^ rf.id2 ^ rf.id3);
@@ -437,7 +436,7 @@ namespace RD002
         {
             if (e.KeyChar >= 'a' && e.KeyChar <= 'f')
             {
-                e.KeyChar = Convert.ToChar(Convert.ToInt16(e.KeyChar) - 32);
+                e.KeyChar = Convert.ToChar(e.KeyChar - 32);
             }
             else
             {
@@ -449,7 +448,7 @@ namespace RD002
         {
             if (e.KeyChar >= 'a' && e.KeyChar <= 'f')
             {
-                e.KeyChar = Convert.ToChar(Convert.ToInt16(e.KeyChar) - 32);
+                e.KeyChar = Convert.ToChar(e.KeyChar - 32);
             }
             else
             {
