@@ -64,18 +64,18 @@ namespace RD002
         [DllImport(DLLFile)]
         public extern static int ClearCard(ref sCard RFID);
         [DllImport(DLLFile)]
-        public extern static int GetHandId(ref sHandle RFID);
+        public extern static int GetHandId(ref sHandle HandId);
         [DllImport(DLLFile)]
-        public extern static int SetHandId(ref sHandle RFID);
+        public extern static int SetHandId(ref sHandle HandId);
         [DllImport(DLLFile)]
         public extern static int GetRTC(ref sTime RTC);
         [DllImport(DLLFile)]
         public extern static int SetRTC(ref sTime RTC);
         [DllImport(DLLFile)]
-        public extern static int GetHandType(ref sManager RTC);
+        public extern static int GetHandType(ref sManager HandType);
         [DllImport(DLLFile)]
-        public extern static int SetHandType(ref sManager RTC);
-        public static int  ChartoAscii(char i)
+        public extern static int SetHandType(ref sManager HandType);
+        public static int  HexCharToInt(char i)
         {
             if (i >= 0x30 && i <= 0x39)
                 return i - 0x30;
@@ -183,19 +183,19 @@ namespace RD002
             int status;
             sCard rf = new sCard();
             int ih;
-            string str1;
-            str1 = this.m_txtRFID.Text.PadLeft(8, '0');
-            ih = ChartoAscii(str1[0]) * 16;
-            ih = ih + ChartoAscii(str1[1]);
+            string hex;
+            hex = this.m_txtRFID.Text.PadLeft(8, '0');
+            ih = HexCharToInt(hex[0]) * 16;
+            ih = ih + HexCharToInt(hex[1]);
             rf.id1 = Convert.ToByte(ih);
-            ih = ChartoAscii(str1[2]) * 16;
-            ih = ih + ChartoAscii(str1[3]);
+            ih = HexCharToInt(hex[2]) * 16;
+            ih = ih + HexCharToInt(hex[3]);
             rf.id2 =  Convert.ToByte(ih);
-            ih = ChartoAscii(str1[4]) * 16;
-            ih = ih + ChartoAscii(str1[5]);
+            ih = HexCharToInt(hex[4]) * 16;
+            ih = ih + HexCharToInt(hex[5]);
             rf.id3 = Convert.ToByte(ih);
-            ih = ChartoAscii(str1[6]) * 16;
-            ih = ih + ChartoAscii(str1[7]);
+            ih = HexCharToInt(hex[6]) * 16;
+            ih = ih + HexCharToInt(hex[7]);
             rf.id4 = Convert.ToByte(ih);
             status = SetCard(ref rf);
             if (status == 0)
@@ -288,11 +288,11 @@ namespace RD002
             sHandle rf = new sHandle();
             int ih;
             hex = this.m_txtHandId.Text.PadLeft(4, '0');
-            ih = ChartoAscii(hex[0]) * 16;
-            ih = ih + ChartoAscii(hex[1]);
+            ih = HexCharToInt(hex[0]) * 16;
+            ih = ih + HexCharToInt(hex[1]);
             rf.id1 = Convert.ToByte(ih);
-            ih = ChartoAscii(hex[2]) * 16;
-            ih = ih + ChartoAscii(hex[3]);
+            ih = HexCharToInt(hex[2]) * 16;
+            ih = ih + HexCharToInt(hex[3]);
             rf.id2 = Convert.ToByte(ih);
             rf.id3 = Convert.ToByte(this.m_DoorId.SelectedIndex);
             rf.id4 = Convert.ToByte(rf.id1 ^ rf.id2 ^ rf.id3);
